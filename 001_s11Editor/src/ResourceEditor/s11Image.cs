@@ -110,6 +110,10 @@ namespace s11Editor.ResourceEditor
             {
                 return _change;
             }
+            set
+            {
+                _change = value;
+            }
         }
 
         #region 静的メソッド
@@ -401,7 +405,7 @@ namespace s11Editor.ResourceEditor
                     fs.Position += 8;
                 byte[] data = new byte[_size.Width * _size.Height * _colorBit / 8];
                 BitmapData imgData = _image.LockBits(new Rectangle(0, 0, _size.Width, _size.Height)
-                    , ImageLockMode.WriteOnly, _image.PixelFormat);
+                    , ImageLockMode.ReadOnly, _image.PixelFormat);
                 Marshal.Copy(imgData.Scan0, data, 0, data.Length);
                 _image.UnlockBits(imgData);
                 fs.Write(data, 0, data.Length);
