@@ -54,7 +54,9 @@ namespace s11Editor.FaceEditor
 		{
 			set
 			{
-				_pictureBox.Image = value;
+				// A 32-bit copy is shown: Mono's PictureBox draws no 24-bit image when it has no
+				// border.
+				_pictureBox.Image = value == null ? null : new Bitmap(value);
 			}
 			get
 			{

@@ -42,7 +42,7 @@ namespace s11Editor.FaceEditor
             FileInfo found = GetInstalledResourceFile();
             if (found != null)
             {
-                _rfile = new s11ResourceFile(found.FullName, 500, 62, null);
+                _rfile = new s11ResourceFile(found.FullName, _pk ? 500 : 447, 62, null);
             }
 
             String path = DialogRegistry.GetMyLocalDirectory();
@@ -491,10 +491,10 @@ namespace s11Editor.FaceEditor
         {
             for (int i = 0; i < comboBoxPage.Items.Count; i++)
             {
-                // Page i starts at ViewNumber * i, counted from zero and not from the start face
-                // ID.
+                // Page i holds the faces from ViewNumber * i up to, not including, the next page's
+                // start, counted from the start face ID.
                 int start = (int)Settings.Default["ViewNumber"] * i;
-                if (start <= fid && fid <= start + (int)Settings.Default["ViewNumber"])
+                if (start <= fid - _file.StartNumber && fid - _file.StartNumber < start + (int)Settings.Default["ViewNumber"])
                 {
                     comboBoxPage.SelectedIndex = i;
                     return;

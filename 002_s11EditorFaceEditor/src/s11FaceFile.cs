@@ -643,10 +643,9 @@ namespace s11Editor.FaceEditor
 				{
 					File.Copy(temp, _filepath, true);
 					File.Delete(temp);
-					// When the temporary save fails, control falls through to the final return and
-					// true is returned.
 					return true;
 				}
+				return false;
 			}
 			else
 			{

@@ -198,9 +198,7 @@ namespace s11Editor.FaceEditor
 			try{
 				PixelFormat format = s11Image.GetPixelFormat(bit);
 				Bitmap result = new Bitmap(width, height, format);
-				// This is locked as read-only, but Marshal.Copy writes through Scan0 to the raw
-				// memory, and the new pixels show up after UnlockBits.
-				BitmapData bitmapData = result.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.ReadOnly, format);
+				BitmapData bitmapData = result.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, format);
 				Marshal.Copy(data, 0, bitmapData.Scan0, data.Length);
 				result.UnlockBits(bitmapData);
 				return result;
