@@ -5,7 +5,7 @@ namespace s11Editor.FaceEditor
 {
 	/// <summary>
 	/// A borderless window with every cut-in thumbnail, the current one framed. A click on one
-	/// hands its number to the edit dialog and closes the window, as does losing the focus.
+	/// hands its number to the edit dialog; any click closes the window, as does losing the focus.
 	/// </summary>
 	public class CutinWindow : Form
 	{
@@ -43,7 +43,7 @@ namespace s11Editor.FaceEditor
 				}
 				if (i == _cid)
 				{
-					e.Graphics.DrawRectangle(new Pen(SystemColors.Highlight, 2.0f), cell.X - 1, cell.Y - 1, cell.Width + 1, cell.Height + 1);
+					e.Graphics.DrawRectangle(new Pen(SystemColors.Highlight, 3.0f), cell.X - 1, cell.Y - 1, cell.Width + 1, cell.Height + 1);
 				}
 			}
 			e.Graphics.DrawRectangle(SystemPens.ControlDark, 0, 0, ClientSize.Width - 1, ClientSize.Height - 1);
@@ -57,10 +57,10 @@ namespace s11Editor.FaceEditor
 				if (_list[i] != null && GetCell(i).Contains(e.Location))
 				{
 					_parent.ChangeCutin(i);
-					Close();
-					return;
+					break;
 				}
 			}
+			Close();
 		}
 
 		protected override void OnDeactivate(System.EventArgs e)
