@@ -19,7 +19,13 @@ namespace s11Editor.Example
             }
 
             s11PersonFile persons = new s11PersonFile(args[0], null);
-            foreach (s11Person person in persons.GetPersonInDirectory(0))
+            s11Person[] all = persons.GetPersonInDirectory(0);
+            if (all == null)
+            {
+                Console.Error.WriteLine(args[0] + ": not a person data file");
+                return 1;
+            }
+            foreach (s11Person person in all)
             {
                 if (person.Valid)
                     Console.WriteLine(person.Name);

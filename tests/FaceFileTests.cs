@@ -90,6 +90,15 @@ namespace s11Editor.Tests
             s11FaceFile file = new s11FaceFile(path, null, null);
 
             file.ReplaceLargeImage(file.GetFace(2200), Pixels.Make(240, 240, 24, 99));
+            // A pasted face whose images have the sizes and depths of those it replaces.
+            s11Face pasted = new s11Face(0, "");
+            pasted.ReplaceLargeImage(Pixels.Make(240, 240, 8, 5));
+            pasted.ReplaceSmallRImage(Pixels.Make(64, 80, 8, 6));
+            pasted.ReplaceSmallLImage(Pixels.Make(64, 80, 8, 7));
+            pasted.CutinNumber = 40;
+            pasted.MiddleLocation = new Point(3, 4);
+            pasted.Type = FaceType.RESERVED0;
+            Assert.True(file.ReplaceFace(pasted, 2201));
             Assert.True(file.Changed);
             Assert.False(file.AllChanged);
             Assert.True(file.SaveFile((ProgressPerform)null));
@@ -99,6 +108,30 @@ namespace s11Editor.Tests
             s11FaceFile reread = new s11FaceFile(path, null, null);
             AssertImage(reread.GetFace(2200).LargeImage, 240, 240, 24, 99);
             AssertImage(reread.GetFace(2200).SmallLImage, 64, 80, 24, 20);
+            s11Face face = reread.GetFace(2201);
+            Assert.Equal(40, face.CutinNumber);
+            Assert.Equal(new Point(3, 4), face.MiddleLocation);
+            Assert.Equal(FaceType.RESERVED0, face.Type);
+            AssertImage(face.LargeImage, 240, 240, 8, 5);
+            AssertImage(face.SmallLImage, 64, 80, 8, 7);
+        }
+
+        [Fact]
+        public void EmptyFacePastedOverAFaceEmptiesIt()
+        {
+            string path = WriteSample();
+            s11FaceFile file = new s11FaceFile(path, null, null);
+
+            // As Paste hands it over: a copy of the face that has no images.
+            s11Face empty = new s11SerializedFace(file.GetFace(2202)).GetFace(2200);
+            Assert.True(file.ReplaceFace(empty, 2200));
+            Assert.True(file.AllChanged);
+            Assert.True(file.SaveFile((ProgressPerform)null));
+
+            s11FaceFile reread = new s11FaceFile(path, null, null);
+            Assert.Equal(0u, reread.GetFace(2200).Length);
+            Assert.Equal(32, reread.GetFace(2200).CutinNumber);
+            AssertImage(reread.GetFace(2201).LargeImage, 240, 240, 8, 1);
         }
 
         [Fact]

@@ -29,6 +29,7 @@ namespace s11Editor.Tests
             Assert.Equal(new Point(5, 6), copy.MiddleLocation);
             Assert.Equal(Pixels.Bytes(Pixels.Make(240, 240, 24, 1)), Pixels.Bytes(copy.LargeImage.Image));
             Assert.Equal(Pixels.Bytes(Pixels.Make(64, 80, 8, 2)), Pixels.Bytes(copy.SmallRImage.Image));
+            Assert.Equal(Pixels.Make(64, 80, 8, 2).Palette.Entries, copy.SmallRImage.Image.Palette.Entries);
             Assert.Null(copy.SmallLImage.Image);
         }
     }

@@ -92,6 +92,7 @@ namespace s11Editor.FaceEditor
             if (AskSave())
             {
                 _file = new s11FaceFile(this);
+                toolStripStatusLabelFileName.Text = "";
                 DeleteChangeMark();
                 InitializeAllView();
                 UpdateProperty();
@@ -164,7 +165,8 @@ namespace s11Editor.FaceEditor
             // even when the user cancels closing.
             Settings.Default.Save();
 
-            // Cancel in AskSave stops the form from closing; Yes and No both let it close.
+            // Cancel in AskSave, or Yes that leaves the changes unsaved, stops the form from
+            // closing; No and a saving Yes let it close.
             if (!AskSave())
             {
                 e.Cancel = true;
@@ -328,6 +330,7 @@ namespace s11Editor.FaceEditor
                 {
                     DeleteChangeMark();
                     UpdateImageView();
+                    UpdateDataGridView();
                 }
 
                 toolStripProgressBar.ProgressBar.Value = 0;
@@ -367,8 +370,10 @@ namespace s11Editor.FaceEditor
                     // The path is updated only after a successful write, so a failed Save As keeps
                     // the old target.
                     _file.FilePath = saveFileDialog.FileName;
+                    toolStripStatusLabelFileName.Text = Path.GetFileName(saveFileDialog.FileName);
                     DeleteChangeMark();
                     UpdateImageView();
+                    UpdateDataGridView();
                 }
 
                 toolStripProgressBar.ProgressBar.Value = 0;
@@ -390,8 +395,10 @@ namespace s11Editor.FaceEditor
 
                 if (ret == DialogResult.Yes)
                 {
+                    // The caller goes on only when nothing is left unsaved, so a cancelled Save As
+                    // or a failed save keeps the changes.
                     SaveFile();
-                    return true;
+                    return !_file.AnyChanged;
                 }
                 else if (ret == DialogResult.Cancel)
                 {
@@ -1127,13 +1134,15 @@ namespace s11Editor.FaceEditor
                     // position 5 with ID 2205 and the dragged face has ID 2202, so start is 2.
                     // Everything between the two positions is refreshed.
                     int start = i + (face.FaceID - panel.FaceID);
+                    // The views take positions in the file, so the page's first position is added.
+                    int page = (int)Settings.Default["ViewNumber"] * comboBoxPage.SelectedIndex;
 
                     // The views and the change mark are updated only when the file reports that it
                     // moved the face.
                     if (_file.Rearrange(face.FaceID, panel.FaceID))
                     {
-                        UpdateImageView(i, start);
-                        UpdateDataGridView(i, start);
+                        UpdateImageView(page + i, page + start);
+                        UpdateDataGridView(page + i, page + start);
                         AddChangeMark();
                     }
                 }
@@ -1251,7 +1260,7 @@ namespace s11Editor.FaceEditor
             {
                 for (int i = 0; i < delta; i++)
                 {
-                    dataGridView.Rows.RemoveAt(_file.Count - 1);
+                    dataGridView.Rows.RemoveAt(dataGridView.Rows.Count - 1);
                 }
             }
             UpdateDataGridView(id, _file.Count - 1);
@@ -1407,6 +1416,11 @@ namespace s11Editor.FaceEditor
                 _file.SetStartID((int)numericUpDownInitialFaceID.Value);
                 UpdateImageViewFaceID();
                 UpdateDataGridViewFaceID();
+                // The page list names the IDs, so it is rebuilt, keeping the current page.
+                int sel = comboBoxPage.SelectedIndex;
+                UpdateComboBoxViewNumber();
+                comboBoxPage.SelectedIndex = sel;
+                AddChangeMark();
 
                 if (_editor != null && !_editor.IsDisposed)
                 {
@@ -1494,8 +1508,9 @@ namespace s11Editor.FaceEditor
             IDataObject iData = Clipboard.GetDataObject();
 
             // Paste and insert-paste are offered only when the clipboard holds a serialized face.
-            pasteVToolStripMenuItem.Enabled = iData.GetDataPresent(typeof(s11SerializedFace));
-            importMToolStripMenuItem.Enabled = iData.GetDataPresent(typeof(s11SerializedFace));
+            // A null data object (Mono, with an empty clipboard) holds no face.
+            pasteVToolStripMenuItem.Enabled = iData != null && iData.GetDataPresent(typeof(s11SerializedFace));
+            importMToolStripMenuItem.Enabled = iData != null && iData.GetDataPresent(typeof(s11SerializedFace));
         }
 
         #endregion
@@ -1817,9 +1832,12 @@ namespace s11Editor.FaceEditor
             s11Face face = _file.GetFace(fid);
 
             s11SerializedFace sface = new s11SerializedFace(face);
+            // The face goes into a DataObject, as for a drag, so that its format is offered.
+            DataObject obj = new DataObject();
+            obj.SetData(sface);
 
             // With copy set to false, the clipboard data is not kept after the application exits.
-            Clipboard.SetDataObject(sface, false);
+            Clipboard.SetDataObject(obj, false);
         }
 
         /// <summary>
@@ -1873,22 +1891,9 @@ namespace s11Editor.FaceEditor
             if (iData.GetDataPresent(typeof(s11SerializedFace)))
             {
                 s11SerializedFace sface = (s11SerializedFace)iData.GetData(typeof(s11SerializedFace));
-                // Insert-paste keeps the current page as it is, because the page list is not
-                // rebuilt here.
-                s11Face face = sface.GetFace(fid);
-
-                if (_file.InsertFace(face, fid))
-                {
-                    UpdateImageView(fid - _file.StartNumber);
-                    UpdateDataGridView(fid - _file.StartNumber);
-                    toolStripStatusLabelCount.Text = _file.Count.ToString();
-                    AddChangeMark();
-
-                    if (!_editor.IsDisposed && fid == _editor.FaceID - 1)
-                    {
-                        _editor.SetFace(_file.GetFace(fid));
-                    }
-                }
+                // Insert-paste goes through InsertFace, which also rebuilds the page list,
+                // keeping the current page.
+                InsertFace(sface.GetFace(fid), fid);
             }
         }
 

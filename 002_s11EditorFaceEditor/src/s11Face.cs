@@ -343,6 +343,9 @@ namespace s11Editor.FaceEditor
 		{
 			// The lengths count as equal when width, height and bits per pixel all match, because
 			// then the encoded size does not change and the data can be written over in place.
+			// An absent image has the same length only as an empty slot.
+			if(image == null)
+				return ir.ColorBit == 0;
 			Size size = ir.Size;
 			if(size.Width != image.Width || ir.Size.Height != image.Height || ir.ColorBit != Image.GetPixelFormatSize(image.PixelFormat))
 				return false;

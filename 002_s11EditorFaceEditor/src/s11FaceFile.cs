@@ -427,6 +427,7 @@ namespace s11Editor.FaceEditor
 				_face[num].CutinNumber = face.CutinNumber;
 				_face[num].Type = face.Type;
 				_face[num].SetFilePath(_filepath);
+				_headerChanged = true;
 
 				return true;
 			}

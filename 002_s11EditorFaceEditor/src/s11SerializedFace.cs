@@ -59,6 +59,13 @@ namespace s11Editor.FaceEditor
 		private int _smallLBit;
 
 		/// <summary>
+		/// 大顔・小顔右向・小顔左向のパレット（8 ビットの画像のみ）
+		/// </summary>
+		private int[] _largePalette = new int[0];
+		private int[] _smallRPalette = new int[0];
+		private int[] _smallLPalette = new int[0];
+
+		/// <summary>
 		/// 表情オブジェクトをシリアル化します
 		/// </summary>
 		/// <param name="face"> 該当表情 </param>
@@ -75,16 +82,19 @@ namespace s11Editor.FaceEditor
 			{
 				_largeImage = GetBitmapByteData(face.LargeImage.Image);
 				_largeBit = Image.GetPixelFormatSize(face.LargeImage.Image.PixelFormat);
+				_largePalette = GetPalette(face.LargeImage.Image);
 			}
 			if(face.SmallRImage != null && face.SmallRImage.Image != null)
 			{
 				_smallRImage = GetBitmapByteData(face.SmallRImage.Image);
 				_smallRBit = Image.GetPixelFormatSize(face.SmallRImage.Image.PixelFormat);
+				_smallRPalette = GetPalette(face.SmallRImage.Image);
 			}
 			if(face.SmallLImage != null && face.SmallLImage.Image != null)
 			{
 				_smallLImage = GetBitmapByteData(face.SmallLImage.Image);
 				_smallLBit = Image.GetPixelFormatSize(face.SmallLImage.Image.PixelFormat);
+				_smallLPalette = GetPalette(face.SmallLImage.Image);
 			}
 		}
 
@@ -107,6 +117,9 @@ namespace s11Editor.FaceEditor
 			_largeBit = (int)info.GetValue("largeBit", typeof(int));
 			_smallRBit = (int)info.GetValue("smallRBit", typeof(int));
 			_smallLBit = (int)info.GetValue("smallLBit", typeof(int));
+			_largePalette = (int[])info.GetValue("largePalette", typeof(int[]));
+			_smallRPalette = (int[])info.GetValue("smallRPalette", typeof(int[]));
+			_smallLPalette = (int[])info.GetValue("smallLPalette", typeof(int[]));
 		}
  
 		/// <summary>
@@ -125,6 +138,9 @@ namespace s11Editor.FaceEditor
 			info.AddValue("largeBit", _largeBit);
 			info.AddValue("smallRBit", _smallRBit);
 			info.AddValue("smallLBit", _smallLBit);
+			info.AddValue("largePalette", _largePalette);
+			info.AddValue("smallRPalette", _smallRPalette);
+			info.AddValue("smallLPalette", _smallLPalette);
 		}
 		#endregion
 
@@ -143,17 +159,17 @@ namespace s11Editor.FaceEditor
 			// image is skipped, which leaves the face empty.
 			if(_largeImage.Length == 240 * 240 * _largeBit / 8)
 			{
-				Bitmap image = GetBitmap(_largeImage, 240, 240, _largeBit);
+				Bitmap image = GetBitmap(_largeImage, 240, 240, _largeBit, _largePalette);
 				face.ReplaceLargeImage(image);
 			}
 			if(_smallRImage.Length == 64 * 80 * _smallRBit / 8)
 			{
-				Bitmap image = GetBitmap(_smallRImage, 64, 80, _smallRBit);
+				Bitmap image = GetBitmap(_smallRImage, 64, 80, _smallRBit, _smallRPalette);
 				face.ReplaceSmallRImage(image);
 			}
 			if(_smallLImage.Length == 64 * 80 * _smallLBit / 8)
 			{
-				Bitmap image = GetBitmap(_smallLImage, 64, 80, _smallLBit);
+				Bitmap image = GetBitmap(_smallLImage, 64, 80, _smallLBit, _smallLPalette);
 				face.ReplaceSmallLImage(image);
 			}
 			return face;
@@ -186,14 +202,28 @@ namespace s11Editor.FaceEditor
 		}
 
 		/// <summary>
+		/// パレットの各色を ARGB 値で返す（パレットのない画像は空）
+		/// </summary>
+		/// <param name="image"> パレットの元になるImage </param>
+		private int[] GetPalette(Bitmap image)
+		{
+			Color[] entries = image.Palette.Entries;
+			int[] palette = new int[entries.Length];
+			for(int i = 0; i < entries.Length; i++)
+				palette[i] = entries[i].ToArgb();
+			return palette;
+		}
+
+		/// <summary>
 		/// バイト情報から Bitmap インスタンスを返す
 		/// </summary>
 		/// <param name="data"> バイト列 </param>
 		/// <param name="width"> 幅 </param>
 		/// <param name="height"> 高さ </param>
 		/// <param name="bit"> 色情報 </param>
+		/// <param name="palette"> 8 ビットの画像のパレット </param>
 		/// <returns> 成功したら Bitmap インスタンス </returns>
-		private Bitmap GetBitmap(byte[] data, int width, int height, int bit)
+		private Bitmap GetBitmap(byte[] data, int width, int height, int bit, int[] palette)
 		{
 			try{
 				PixelFormat format = s11Image.GetPixelFormat(bit);
@@ -201,6 +231,13 @@ namespace s11Editor.FaceEditor
 				BitmapData bitmapData = result.LockBits(new Rectangle(0, 0, width, height), ImageLockMode.WriteOnly, format);
 				Marshal.Copy(data, 0, bitmapData.Scan0, data.Length);
 				result.UnlockBits(bitmapData);
+				if(bit == 8)
+				{
+					ColorPalette pal = result.Palette;
+					for(int i = 0; i < palette.Length; i++)
+						pal.Entries[i] = Color.FromArgb(palette[i]);
+					result.Palette = pal;
+				}
 				return result;
 			}catch{
 				return null;
