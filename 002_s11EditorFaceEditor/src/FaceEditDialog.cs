@@ -310,7 +310,7 @@ namespace s11Editor.FaceEditor
 				{
 					faceParentDir = Directory.CreateDirectory(Path.GetDirectoryName(Application.ExecutablePath) + @"\images\");
 				}
-				_face.SaveAllImage(faceParentDir.FullName + @"\" + _face.FaceID.ToString());
+				_face.SaveAllImage(Path.Combine(faceParentDir.FullName, _face.FaceID.ToString()));
 			}
 		}
 
@@ -351,6 +351,11 @@ namespace s11Editor.FaceEditor
 		/// <param name="e"></param>
 		private void FaceEditDialog_KeyDown(object sender, KeyEventArgs e)
 		{
+			// In trim mode the middle view is disabled and the keys move the trim frame only.
+			if (_trimMode)
+			{
+				return;
+			}
 			if (e.KeyCode == Keys.Down)
 			{
 				// The arrow keys move the image, not the view. Down lowers the Y offset, so the
@@ -395,6 +400,7 @@ namespace s11Editor.FaceEditor
 				_parent.AddChangeMark();
 				this.pictureBoxMiddle.Invalidate();
 			}
+			toolStripStatusLabelLocation.Text = "Position : (" + _face.MiddleLocation.X.ToString() + ", " + _face.MiddleLocation.Y.ToString() + ")";
 		}
 
 		/// <summary>
@@ -1296,8 +1302,10 @@ namespace s11Editor.FaceEditor
 		{
 			// Cuts the trim rectangle out of the large image and scales it to the 64x80 small-face
 			// size with bicubic filtering. For example, a 192x240 window shrinks by a factor of 3
-			// in each direction. The new bitmap uses the large image's pixel format.
-			Bitmap trimmedImage = new Bitmap(64, 80, pictureBoxLarge.Image.PixelFormat);
+			// in each direction. The new bitmap uses the large image's pixel format, or 24 bits
+			// when that is indexed, because Graphics cannot draw into an indexed bitmap.
+			PixelFormat format = pictureBoxLarge.Image.PixelFormat;
+			Bitmap trimmedImage = new Bitmap(64, 80, (format & PixelFormat.Indexed) != 0 ? PixelFormat.Format24bppRgb : format);
 			Graphics g = Graphics.FromImage(trimmedImage);
 			g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.Bicubic;
 			g.DrawImage(pictureBoxLarge.Image, new Rectangle(0, 0, 64, 80), _trimPoint.X, _trimPoint.Y, _trimSize.Width, _trimSize.Height, GraphicsUnit.Pixel);
@@ -1637,6 +1645,7 @@ namespace s11Editor.FaceEditor
 		{
 			this.pictureBoxCutin.Image = this._parent.GetCutinThumbnail(cid);
 			this._parent.ChangeCutin(_face, cid);
+			this.toolStripStatusLabelCutin.Text = "Cut-in : " + cid.ToString();
 		}
 		private void pictureBoxCutin_Click(object sender, EventArgs e)
 		{
@@ -2358,6 +2367,7 @@ namespace s11Editor.FaceEditor
 			this.Controls.Add(this.menuStripSmallR);
 			this.DataBindings.Add(new System.Windows.Forms.Binding("Location", global::s11Editor.FaceEditor.Properties.Settings.Default, "FaceEditorLocation", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.KeyPreview = true;
 			this.Location = global::s11Editor.FaceEditor.Properties.Settings.Default.FaceEditorLocation;
 			this.MainMenuStrip = this.menuStrip;
 			this.MaximizeBox = false;
