@@ -20,7 +20,7 @@ namespace s11Editor.Example
 
             s11PersonFile persons = new s11PersonFile(args[0], null);
             s11Person[] all = persons.GetPersonInDirectory(0);
-            if (all == null)
+            if (all.Length == 0)
             {
                 Console.Error.WriteLine(args[0] + ": not a person data file");
                 return 1;

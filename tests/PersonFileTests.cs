@@ -67,5 +67,16 @@ namespace s11Editor.Tests
             Assert.True(persons[2].Valid);
             Assert.Equal("BoKimi", persons[2].Name);
         }
+
+        [Fact]
+        public void FileWithoutTheSignatureHoldsNoPersons()
+        {
+            File.WriteAllBytes(_path, new byte[0x5A]);
+
+            s11PersonFile file = new s11PersonFile(_path, null);
+
+            Assert.Empty(file.GetPersonInDirectory(0));
+            Assert.Empty(file.GetPersonInDirectory(1));
+        }
     }
 }

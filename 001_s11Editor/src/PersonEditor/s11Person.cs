@@ -12,7 +12,7 @@ namespace s11Editor.PersonEditor
     public class s11PersonFile
     {
         private string _filepath;
-        private s11Person[] _person;
+        private s11Person[] _person = new s11Person[0];
 
         public s11PersonFile(string filepath, ProgressPerform progress)
         {
@@ -348,9 +348,9 @@ namespace s11Editor.PersonEditor
             {
                 byte[] tmp = Encoding.GetEncoding(932).GetBytes(value);
                 // The value is truncated or zero-padded to the 4-byte field width, so a long name
-                // can be cut in the middle of a two-byte character.
+                // can be cut in the middle of a two-byte character; the padding is not kept.
                 Array.Resize<byte>(ref tmp, 0x04);
-                _lastname = Encoding.GetEncoding(932).GetString(tmp);
+                _lastname = Encoding.GetEncoding(932).GetString(tmp).TrimEnd('\0');
             }
         }
         /// <summary>
@@ -366,7 +366,7 @@ namespace s11Editor.PersonEditor
             {
                 byte[] tmp = Encoding.GetEncoding(932).GetBytes(value);
                 Array.Resize<byte>(ref tmp, 0x04);
-                _firstname = Encoding.GetEncoding(932).GetString(tmp);
+                _firstname = Encoding.GetEncoding(932).GetString(tmp).TrimEnd('\0');
             }
         }
         /// <summary>
@@ -382,7 +382,7 @@ namespace s11Editor.PersonEditor
             {
                 byte[] tmp = Encoding.GetEncoding(932).GetBytes(value);
                 Array.Resize<byte>(ref tmp, 0x04);
-                _nickname = Encoding.GetEncoding(932).GetString(tmp);
+                _nickname = Encoding.GetEncoding(932).GetString(tmp).TrimEnd('\0');
             }
         }
         /// <summary>
@@ -398,7 +398,7 @@ namespace s11Editor.PersonEditor
             {
                 byte[] tmp = Encoding.GetEncoding(932).GetBytes(value);
                 Array.Resize<byte>(ref tmp, 0x18);
-                _kana = Encoding.GetEncoding(932).GetString(tmp);
+                _kana = Encoding.GetEncoding(932).GetString(tmp).TrimEnd('\0');
             }
         }
         /// <summary>
@@ -414,7 +414,7 @@ namespace s11Editor.PersonEditor
             {
                 byte[] tmp = Encoding.GetEncoding(932).GetBytes(value);
                 Array.Resize<byte>(ref tmp, 0x0C);
-                _nkana = Encoding.GetEncoding(932).GetString(tmp);
+                _nkana = Encoding.GetEncoding(932).GetString(tmp).TrimEnd('\0');
             }
         }
 

@@ -309,7 +309,10 @@ namespace s11Editor.ResourceEditor
         }
         public Bitmap GetThumbnail(FileStream fs, Size thumbnailSize)
         {
-            return GetThumbnail(GetImage(fs), thumbnailSize);
+            using (Bitmap image = GetImage(fs))
+            {
+                return GetThumbnail(image, thumbnailSize);
+            }
         }
         /// <summary>
         /// A replacement is accepted only when its size and bit depth match the stored slot, so
