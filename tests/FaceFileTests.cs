@@ -76,8 +76,10 @@ namespace s11Editor.Tests
                 AssertImage(face.LargeImage, 240, 240, bits, i);
                 AssertImage(face.SmallRImage, 64, 80, bits, i + 10);
                 AssertImage(face.SmallLImage, 64, 80, bits, i + 20);
+                Assert.True(face.Exist);
             }
             s11Face empty = file.GetFace(2202);
+            Assert.False(empty.Exist);
             Assert.Equal(0u, empty.Length);
             Assert.Null(empty.LargeImage.GetImage());
         }
@@ -124,6 +126,8 @@ namespace s11Editor.Tests
 
             // As Paste hands it over: a copy of the face that has no images.
             s11Face empty = new s11SerializedFace(file.GetFace(2202)).GetFace(2200);
+            // No image was restored into the copy.
+            Assert.False(empty.IsChanged);
             Assert.True(file.ReplaceFace(empty, 2200));
             Assert.True(file.AllChanged);
             Assert.True(file.SaveFile((ProgressPerform)null));

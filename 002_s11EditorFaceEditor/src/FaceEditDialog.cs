@@ -884,7 +884,7 @@ namespace s11Editor.FaceEditor
 			Bitmap newImage = (Bitmap)Clipboard.GetImage();
 			if (newImage != null)
 			{
-				ReplaceDialog dlg = new ReplaceDialog((Bitmap)this.pictureBoxSmallL.Image, newImage, new Size(240, 240));
+				ReplaceDialog dlg = new ReplaceDialog((Bitmap)this.pictureBoxSmallL.Image, newImage, new Size(64, 80));
 				if (dlg.ShowDialog(this) == DialogResult.OK)
 				{
 					this.pictureBoxSmallL.Image = newImage;
@@ -1091,7 +1091,7 @@ namespace s11Editor.FaceEditor
 			Bitmap newImage = (Bitmap)Clipboard.GetImage();
 			if (newImage != null)
 			{
-				ReplaceDialog dlg = new ReplaceDialog((Bitmap)this.pictureBoxSmallR.Image, newImage, new Size(240, 240));
+				ReplaceDialog dlg = new ReplaceDialog((Bitmap)this.pictureBoxSmallR.Image, newImage, new Size(64, 80));
 				if (dlg.ShowDialog(this) == DialogResult.OK)
 				{
 					this.pictureBoxSmallR.Image = newImage;
@@ -1376,7 +1376,7 @@ namespace s11Editor.FaceEditor
 			_trimMode = false;
 			// This restores the normal right-click menu that StartTrimMode swapped out.
 			pictureBoxLarge.ContextMenuStrip = this.contextMenuStripLarge;
-			this.pictureBoxLarge.MouseMove -= new MouseEventHandler(this.pictureBoxLarge_MouseMove);
+			this.pictureBoxLarge.MouseUp -= new MouseEventHandler(this.pictureBoxLarge_MouseUp);
 			this.pictureBoxLarge.MouseDown -= new MouseEventHandler(this.pictureBoxLarge_MouseDown);
 			this.pictureBoxLarge.MouseMove -= new MouseEventHandler(this.pictureBoxLarge_MouseMove);
 			this.pictureBoxLarge.MouseWheel -= new MouseEventHandler(this.pictureBoxLarge_MouseWheel);

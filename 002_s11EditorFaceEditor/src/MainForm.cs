@@ -922,6 +922,9 @@ namespace s11Editor.FaceEditor
 
                 // ドラッグ・アンド・ドロップ操作を開始する
                 panel.DoDragDrop(obj, DragDropEffects.All);
+                // The drag is over however it ended, so the insert marker goes too.
+                _drag = false;
+                flowLayoutPanel.Invalidate();
             
                 if (_dragForm != null && !_dragForm.IsDisposed)
                 {
@@ -982,8 +985,9 @@ namespace s11Editor.FaceEditor
                     {
                         Graphics g = e.Graphics;
 
-                        g.DrawLine(new Pen(Color.FromArgb(128, SystemColors.Highlight), 2.0f), new Point(rect1.X + rect1.Width + 3, rect1.Y), new Point(rect1.X + rect1.Width + 3, rect1.Y + rect1.Height));
-                        g.Dispose();
+                        Pen pen = new Pen(Color.FromArgb(128, SystemColors.Highlight), 2.0f);
+                        g.DrawLine(pen, new Point(rect1.X + rect1.Width + 3, rect1.Y), new Point(rect1.X + rect1.Width + 3, rect1.Y + rect1.Height));
+                        pen.Dispose();
                         return;
                     }
                 }
@@ -1070,8 +1074,8 @@ namespace s11Editor.FaceEditor
                 try
                 {
                     s11Face face = (s11Face)e.Data.GetData(typeof(s11Face));
-                    InternalDrop(face);
                     dropped = true;
+                    InternalDrop(face);
                 }
                 catch { }
             }
@@ -1142,7 +1146,7 @@ namespace s11Editor.FaceEditor
                     if (_file.Rearrange(face.FaceID, panel.FaceID))
                     {
                         UpdateImageView(page + i, page + start);
-                        UpdateDataGridView(page + i, page + start);
+                        UpdateDataGridView(page + Math.Min(i, start), page + Math.Max(i, start));
                         AddChangeMark();
                     }
                 }
@@ -1749,16 +1753,14 @@ namespace s11Editor.FaceEditor
         /// <param name="fid">初期化を行うフェイスのフェイスID</param>
         public void ClearFace(int fid)
         {
-            if (!Settings.Default.DeleteConfirm)
+            if (Settings.Default.DeleteConfirm)
             {
-                return;
-            }
+                DialogResult ret = MessageBox.Show(this, Resources.ClearConfirm, Resources.WarningCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 
-            DialogResult ret = MessageBox.Show(this, Resources.ClearConfirm, Resources.WarningCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
-
-            if (ret != DialogResult.Yes)
-            {
-                return;
+                if (ret != DialogResult.Yes)
+                {
+                    return;
+                }
             }
 
             if (_file.ClearFace(fid))
@@ -1784,16 +1786,14 @@ namespace s11Editor.FaceEditor
         /// <param name="fid">削除を行うフェイスのフェイスID</param>
         private void DeleteFace(int fid)
         {
-            if (!Settings.Default.DeleteConfirm)
+            if (Settings.Default.DeleteConfirm)
             {
-                return;
-            }
+                DialogResult ret = MessageBox.Show(this, Resources.DeleteConfirm, Resources.WarningCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 
-            DialogResult ret = MessageBox.Show(this, Resources.DeleteConfirm, Resources.WarningCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
-
-            if (ret != DialogResult.Yes)
-            {
-                return;
+                if (ret != DialogResult.Yes)
+                {
+                    return;
+                }
             }
             
             if (_file.DeleteFace(fid))
@@ -1846,16 +1846,14 @@ namespace s11Editor.FaceEditor
         /// <param name="fid">貼付を行うフェイスのフェイスID</param>
         private void PasteFace(int fid)
         {
-            if (!Settings.Default.DeleteConfirm)
+            if (Settings.Default.DeleteConfirm)
             {
-                return;
-            }
+                DialogResult ret = MessageBox.Show(this, Resources.PasteConfirm, Resources.WarningCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
 
-            DialogResult ret = MessageBox.Show(this, Resources.PasteConfirm, Resources.WarningCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation);
-
-            if (ret != DialogResult.Yes)
-            {
-                return;
+                if (ret != DialogResult.Yes)
+                {
+                    return;
+                }
             }
 
             IDataObject iData = Clipboard.GetDataObject();

@@ -129,10 +129,10 @@ namespace s11Editor.FaceEditor
 		{
 			get
 			{
-				// This returns false only when all three images are loaded, and true otherwise.
+				// This returns true only when all three images are loaded, and false otherwise.
 				if(_largeImage.Image != null && _smallRImage.Image != null && _smallLImage.Image != null)
-					return false;
-				return true;
+					return true;
+				return false;
 			}
 		}
 

@@ -317,6 +317,7 @@ namespace s11Editor.FaceEditor
 
 				// 新しい表情にパスを付けてからコピー
 				face.SetFilePath(_filepath);
+				face.FaceID = _start + _face.Length;
 				temp[_face.Length] = face;
 			
 				// 新しい表情リストをロード
@@ -392,7 +393,7 @@ namespace s11Editor.FaceEditor
 				_face = temp;
 
 				// IDを更新
-				for(int j = i+1; j < _face.Length; j++)
+				for(int j = i; j < _face.Length; j++)
 					_face[j].FaceID = _start + j;
 
 				_allChanged = true;

@@ -157,17 +157,17 @@ namespace s11Editor.FaceEditor
 			// An image is restored only when the byte count matches the fixed size at the stored
 			// depth. For example, 240 × 240 at 8 bits needs 57600 bytes. An empty or mismatched
 			// image is skipped, which leaves the face empty.
-			if(_largeImage.Length == 240 * 240 * _largeBit / 8)
+			if(_largeImage.Length > 0 && _largeImage.Length == 240 * 240 * _largeBit / 8)
 			{
 				Bitmap image = GetBitmap(_largeImage, 240, 240, _largeBit, _largePalette);
 				face.ReplaceLargeImage(image);
 			}
-			if(_smallRImage.Length == 64 * 80 * _smallRBit / 8)
+			if(_smallRImage.Length > 0 && _smallRImage.Length == 64 * 80 * _smallRBit / 8)
 			{
 				Bitmap image = GetBitmap(_smallRImage, 64, 80, _smallRBit, _smallRPalette);
 				face.ReplaceSmallRImage(image);
 			}
-			if(_smallLImage.Length == 64 * 80 * _smallLBit / 8)
+			if(_smallLImage.Length > 0 && _smallLImage.Length == 64 * 80 * _smallLBit / 8)
 			{
 				Bitmap image = GetBitmap(_smallLImage, 64, 80, _smallLBit, _smallLPalette);
 				face.ReplaceSmallLImage(image);
