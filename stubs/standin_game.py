@@ -151,11 +151,11 @@ def main(argv):
     if len(argv) < 2 or argv[1].startswith("-"):
         sys.exit(__doc__)
     base = os.path.abspath(argv[1])
-    form = "002_s11EditorFaceEditor/src/MainForm.cs"
+    form = "s11EditorFaceEditor/src/MainForm.cs"
     name = source(form, r'FileInfo pk = new FileInfo\(path \+ @"\\Media\\([^"]+)"')
     if "--normal" in argv:
         name = source(form, r'FileInfo nm = new FileInfo\(path \+ @"\\Media\\([^"]+)"')
-    signature = source("001_s11Editor/src/PersonEditor/s11Person.cs", r'sig == "([^"]+)"')
+    signature = source("s11Editor/src/PersonEditor/s11Person.cs", r'sig == "([^"]+)"')
     install, user = os.path.join(base, "install"), os.path.join(base, "user")
     os.makedirs(os.path.join(install, "Media"), exist_ok=True)
     os.makedirs(os.path.join(user, "FaceData"), exist_ok=True)

@@ -25,7 +25,7 @@ namespace s11Editor.Tests
             DirectoryInfo dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "s11Editor.sln")))
                 dir = dir.Parent;
-            string source = File.ReadAllText(Path.Combine(dir.FullName, "001_s11Editor", "src", "PersonEditor", "s11Person.cs"));
+            string source = File.ReadAllText(Path.Combine(dir.FullName, "s11Editor", "src", "PersonEditor", "s11Person.cs"));
             return Regex.Match(source, "sig == \"([^\"]+)\"").Groups[1].Value;
         }
 
