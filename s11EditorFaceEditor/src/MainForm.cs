@@ -475,10 +475,10 @@ namespace s11Editor.FaceEditor
             // Builds one page entry for every ViewNumber faces. Example: start 2200, ViewNumber 20
             // and 45 faces give "2200 - 2219", "2220 - 2239" and "2240 - 2259". The last label is
             // always a full page wide, even when the page holds fewer faces.
-            for (int i = 0; i < _file.Count; i += (int)Settings.Default["ViewNumber"])
+            for (int i = 0; i < _file.Count; i += Settings.Default.ViewNumber)
             {
                 int start = _file.StartNumber + i;
-                int end = _file.StartNumber + i + (int)Settings.Default["ViewNumber"] - 1;
+                int end = _file.StartNumber + i + Settings.Default.ViewNumber - 1;
                 comboBoxPage.Items.Add(start.ToString() + " - " + end.ToString());
             }
 
@@ -500,8 +500,8 @@ namespace s11Editor.FaceEditor
             {
                 // Page i holds the faces from ViewNumber * i up to, not including, the next page's
                 // start, counted from the start face ID.
-                int start = (int)Settings.Default["ViewNumber"] * i;
-                if (start <= fid - _file.StartNumber && fid - _file.StartNumber < start + (int)Settings.Default["ViewNumber"])
+                int start = Settings.Default.ViewNumber * i;
+                if (start <= fid - _file.StartNumber && fid - _file.StartNumber < start + Settings.Default.ViewNumber)
                 {
                     comboBoxPage.SelectedIndex = i;
                     return;
@@ -523,11 +523,11 @@ namespace s11Editor.FaceEditor
                 {
                     // start is the index of the first face on the current page, and start2 is the
                     // position of id within that page.
-                    int start = (int)Settings.Default["ViewNumber"] * comboBoxPage.SelectedIndex;
+                    int start = Settings.Default.ViewNumber * comboBoxPage.SelectedIndex;
                     int start2 = id - start;
                     // max is the number of faces on this page. Example: ViewNumber 20, page 1 and
                     // 35 faces give start 20 and max 15.
-                    int max = Math.Min((int)Settings.Default["ViewNumber"], _file.Count - start);
+                    int max = Math.Min(Settings.Default.ViewNumber, _file.Count - start);
 
                     // A negative delta means the page needs more panels than it has, for example
                     // after an insert. A positive delta means it has too many, for example after a
@@ -585,7 +585,7 @@ namespace s11Editor.FaceEditor
             {
                 if (id1 >= 0 && id1 < _file.Count && id2 >= 0 && id2 < _file.Count)
                 {
-                    int start = (int)Settings.Default["ViewNumber"] * comboBoxPage.SelectedIndex;
+                    int start = Settings.Default.ViewNumber * comboBoxPage.SelectedIndex;
                     int _start = Math.Min(id1, id2);
                     int _end = Math.Max(id1, id2);
 
@@ -626,8 +626,8 @@ namespace s11Editor.FaceEditor
                 // out again for every control.
                 flowLayoutPanel.SuspendLayout();
 
-                int start = (int)Settings.Default["ViewNumber"] * comboBoxPage.SelectedIndex;
-                int max = Math.Min((int)Settings.Default["ViewNumber"], _file.Count - start);
+                int start = Settings.Default.ViewNumber * comboBoxPage.SelectedIndex;
+                int max = Math.Min(Settings.Default.ViewNumber, _file.Count - start);
 
                 for (int i = 0; i < max; i++)
                 {
@@ -701,7 +701,7 @@ namespace s11Editor.FaceEditor
             {
                 // Only the ID labels are renumbered after the start ID changes. Images and faces
                 // stay as they are.
-                int start = (int)Settings.Default["ViewNumber"] * comboBoxPage.SelectedIndex;
+                int start = Settings.Default.ViewNumber * comboBoxPage.SelectedIndex;
 
                 for (int i = 0; i < flowLayoutPanel.Controls.Count; i++)
                 {
@@ -1139,7 +1139,7 @@ namespace s11Editor.FaceEditor
                     // Everything between the two positions is refreshed.
                     int start = i + (face.FaceID - panel.FaceID);
                     // The views take positions in the file, so the page's first position is added.
-                    int page = (int)Settings.Default["ViewNumber"] * comboBoxPage.SelectedIndex;
+                    int page = Settings.Default.ViewNumber * comboBoxPage.SelectedIndex;
 
                     // The views and the change mark are updated only when the file reports that it
                     // moved the face.
