@@ -232,7 +232,7 @@ namespace s11Editor.FaceEditor
 			_face.LoadAllImage();
 			if (_face.LargeImage != null)
 			{
-				pictureBoxLarge.Image = (Bitmap)_face.LargeImage.Image;
+				pictureBoxLarge.Image = _face.LargeImage.Image;
 			}
 			else
 			{
@@ -241,7 +241,7 @@ namespace s11Editor.FaceEditor
 
 			if (_face.SmallRImage != null)
 			{
-				pictureBoxSmallR.Image = (Bitmap)_face.SmallRImage.Image;
+				pictureBoxSmallR.Image = _face.SmallRImage.Image;
 			}
 			else
 			{
@@ -250,7 +250,7 @@ namespace s11Editor.FaceEditor
 
 			if (_face.SmallLImage != null)
 			{
-				pictureBoxSmallL.Image = (Bitmap)_face.SmallLImage.Image;
+				pictureBoxSmallL.Image = _face.SmallLImage.Image;
 			}
 			else
 			{

@@ -103,9 +103,9 @@ namespace s11Editor.FaceEditor
 						// Face IDs come from their position, so the face at index i always has ID
 						// _start + i. Every insert, delete and reorder below keeps this rule.
 						_face[i] = new s11Face(_start + i, _filepath);
-						_face[i].MiddleLocation = new Point((int)data[0], (int)data[1]);
-						_face[i].CutinNumber = (int)data[2];
-						_face[i].Type = (FaceType)(int)data[3];
+						_face[i].MiddleLocation = new Point(data[0], data[1]);
+						_face[i].CutinNumber = data[2];
+						_face[i].Type = (FaceType)data[3];
 						if(progress != null)
 						{
 							progress(pcount, c * 3);
@@ -819,7 +819,7 @@ namespace s11Editor.FaceEditor
 				data[0] = (byte)_face[i].MiddleLocation.X;
 				data[1] = (byte)_face[i].MiddleLocation.Y;
 				data[2] = (byte)_face[i].CutinNumber;
-				data[3] = (byte)(int)_face[i].Type;
+				data[3] = (byte)_face[i].Type;
 				fs.Write(data, 0, data.Length);
 			}
 		}
