@@ -1624,14 +1624,13 @@ namespace s11Editor.FaceEditor
 			// height of the screen's bounds.
 			Point p = this.PointToScreen(this.pictureBoxCutin.Location);
 			Point b = new Point(p.X + this.pictureBoxCutin.Width + this.menuStripCutin.Width + 10, p.Y);
-			if (b.X + _cutinWindow.Width > System.Windows.Forms.Screen.GetBounds(this).Width)
+			if (b.X + _cutinWindow.Width > Screen.GetBounds(this).Width)
 			{
-				Rectangle rect = Screen.GetBounds(this);
-				b.X = rect.Width - _cutinWindow.Width;
+				b.X = Screen.GetBounds(this).Width - _cutinWindow.Width;
 			}
-			if (b.Y + _cutinWindow.Height > System.Windows.Forms.Screen.GetBounds(this).Height)
+			if (b.Y + _cutinWindow.Height > Screen.GetBounds(this).Height)
 			{
-				b.Y = System.Windows.Forms.Screen.GetBounds(this).Height - _cutinWindow.Height;
+				b.Y = Screen.GetBounds(this).Height - _cutinWindow.Height;
 			}
 			_cutinWindow.Location = b;
 			_cutinWindow.Show();

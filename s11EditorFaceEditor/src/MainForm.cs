@@ -61,11 +61,10 @@ namespace s11Editor.FaceEditor
             switch(m.Msg)
             {
                 case 0x0112: // WM_SYSCOMMAND
-                    IntPtr ptr = m.WParam;
                     // The low four bits of the WM_SYSCOMMAND wParam are used by the system, so
                     // they are masked off before the command is compared with SC_MINIMIZE or
                     // SC_MAXIMIZE.
-                    int wParam = (ptr.ToInt32() & 0xFFF0);
+                    int wParam = m.WParam.ToInt32() & 0xFFF0;
                     switch(wParam)
                     {
                         case 0xF020: // SC_MINIMIZE

@@ -346,8 +346,7 @@ namespace s11Editor.FaceEditor
 			// An absent image has the same length only as an empty slot.
 			if(image == null)
 				return ir.ColorBit == 0;
-			Size size = ir.Size;
-			if(size.Width != image.Width || ir.Size.Height != image.Height || ir.ColorBit != Image.GetPixelFormatSize(image.PixelFormat))
+			if(ir.Size.Width != image.Width || ir.Size.Height != image.Height || ir.ColorBit != Image.GetPixelFormatSize(image.PixelFormat))
 				return false;
 			return true;
 		}

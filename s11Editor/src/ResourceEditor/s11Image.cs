@@ -287,8 +287,7 @@ namespace s11Editor.ResourceEditor
                 fs.Position += 8;
             PixelFormat format = GetPixelFormat(this._colorBit);
             // Pixel data is stored with no row padding, e.g. 64x64 at 24 bits is 12288 bytes.
-            int l = _size.Width * _size.Height * this._colorBit / 8;
-            byte[] bmp = new byte[l];
+            byte[] bmp = new byte[_size.Width * _size.Height * this._colorBit / 8];
             fs.Read(bmp, 0, bmp.Length);
             Bitmap image = new Bitmap(_size.Width, _size.Height, format);
             BitmapData bmpd = image.LockBits(new Rectangle(0, 0, _size.Width, _size.Height), ImageLockMode.WriteOnly, format);
