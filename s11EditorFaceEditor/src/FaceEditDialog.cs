@@ -1449,10 +1449,10 @@ namespace s11Editor.FaceEditor
 		/// <param name="e"></param>
 		private void buttonPreFace_Click(object sender, EventArgs e)
 		{
-			s11Face nextFace = _parent.GetFace(_face.FaceID - 1);
-			if (nextFace != null)
+			s11Face previousFace = _parent.GetFace(_face.FaceID - 1);
+			if (previousFace != null)
 			{
-				SetFace(nextFace);
+				SetFace(previousFace);
 			}
 		}
 		/// <summary>

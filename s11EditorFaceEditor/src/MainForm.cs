@@ -585,13 +585,13 @@ namespace s11Editor.FaceEditor
                 if (id1 >= 0 && id1 < _file.Count && id2 >= 0 && id2 < _file.Count)
                 {
                     int start = Settings.Default.ViewNumber * comboBoxPage.SelectedIndex;
-                    int _start = Math.Min(id1, id2);
-                    int _end = Math.Max(id1, id2);
+                    int first = Math.Min(id1, id2);
+                    int last = Math.Max(id1, id2);
 
                     // The indexes are turned into positions on the current page, so both must lie
                     // on the page being shown.
-                    int start2 = _start - start;
-                    int end2 = _end - start;
+                    int start2 = first - start;
+                    int end2 = last - start;
 
                     for (int i = start2; i <= end2; i++)
                     {

@@ -83,18 +83,18 @@ namespace s11Editor.FaceEditor
 					fs.Read(data, 0, 4);
 					_start = BitConverter.ToInt32(data, 0);
 					fs.Read(data, 0, 4);
-					int c = BitConverter.ToInt32(data, 0);
+					int count = BitConverter.ToInt32(data, 0);
 					fs.Read(data, 0, 4);
 					_max = BitConverter.ToInt32(data, 0);
 
-					// Loading goes through three passes of c faces each (header records, large
-					// entries, small entries), so the progress total is c * 3.
+					// Loading goes through three passes of count faces each (header records, large
+					// entries, small entries), so the progress total is count * 3.
 					if(progress != null)
-						progress(0, c * 3);
+						progress(0, count * 3);
 
 					int pcount = 0;
 
-					_face = new s11Face[c];
+					_face = new s11Face[count];
 					for(int i = 0; i < _face.Length; i++)
 					{
 						// Each face has a 4-byte header record: middle X, middle Y, cutin number
@@ -108,7 +108,7 @@ namespace s11Editor.FaceEditor
 						_face[i].Type = (FaceType)data[3];
 						if(progress != null)
 						{
-							progress(pcount, c * 3);
+							progress(pcount, count * 3);
 							pcount++;
 						}
 					}
@@ -126,7 +126,7 @@ namespace s11Editor.FaceEditor
 						fs.Position = pos;
 						if(progress != null)
 						{
-							progress(pcount, c * 3);
+							progress(pcount, count * 3);
 							pcount++;
 						}
 					}
@@ -143,7 +143,7 @@ namespace s11Editor.FaceEditor
 						fs.Position = pos;
 						if(progress != null)
 						{
-							progress(pcount, c * 3);
+							progress(pcount, count * 3);
 							pcount++;
 						}
 					}

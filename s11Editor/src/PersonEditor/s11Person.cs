@@ -73,9 +73,9 @@ namespace s11Editor.PersonEditor
                     person.Add(_person[i]);
                 }
             }
-            s11Person[] person2 = new s11Person[person.Count];
-            person.CopyTo(person2);
-            return person2;
+            s11Person[] result = new s11Person[person.Count];
+            person.CopyTo(result);
+            return result;
         }
     }
 
